@@ -299,7 +299,8 @@ namespace Preisplatteln
 
         private void dataGVJudgement_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if ((e.ColumnIndex == 1) && (e.RowIndex >= 0))
+            // Mono raises this event while Load adds the rows; the total row comes last.
+            if ((e.ColumnIndex == 1) && (e.RowIndex >= 0) && (this.dataGVJudgement.Rows.Count > this.CountJudges + (this.IsRittern ? 1 : 0)))
             {
                 if (e.RowIndex < (this.CountJudges + (this.IsRittern ? 1 : 0)))
                 {

@@ -471,8 +471,9 @@ namespace Preisplatteln {
                 personForm.OpenType = FrmPerson.OpenTypes.New;
                 bool firstTry = true;
                 // The dialog is always shown once. It is shown again as long as the form reports
-                // NextNewPerson, which allows entering several persons in a row.
-                for (; personForm.NextNewPerson || firstTry; firstTry = false) {
+                // NextNewPerson and the demo limit leaves room, which allows entering several
+                // persons in a row.
+                for (; (personForm.NextNewPerson || firstTry) && (Licensing.IsLicenced() || Veranstaltung.Gruppen[selectedGroupIndex].Persons.Count < unlicencedMaxPersons); firstTry = false) {
                     if (personForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
                         // Each new person gets an event-wide index from NextPersonIndex, so the
                         // "Person_<index>" item names stay unique across groups.
