@@ -116,6 +116,7 @@ namespace Preisplatteln
             this.dataGVJudgement.TabIndex = 0;
             this.dataGVJudgement.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGVJudgement_CellValidating);
             this.dataGVJudgement.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGVJudgement_CellValueChanged);
+            this.dataGVJudgement.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGVJudgement_DataError);
 
             //
             // Spalte "Name"
@@ -295,6 +296,14 @@ namespace Preisplatteln
 
                 e.Cancel = true;
             }
+        }
+
+        private void dataGVJudgement_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // Mono parses the entry before CellValidating and reports a non-number here.
+            MessageBox.Show("Der angegebene Wert ist keine gültige Wertung. Bitte geben Sie eine Zahl ein.", "Wertung erfassen", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+            e.Cancel = true;
         }
 
         private void dataGVJudgement_CellValueChanged(object sender, DataGridViewCellEventArgs e)

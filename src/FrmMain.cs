@@ -121,7 +121,11 @@ namespace Preisplatteln {
             if (treeViewMain.SelectedNode != null) {
                 selectedNode = treeViewMain.SelectedNode.Name;
             }
+            // Mono selects the next node while it clears the tree, and such a node may belong to
+            // a group that is gone already.
+            treeViewMain.AfterSelect -= treeViewMain_AfterSelect;
             treeViewMain.Nodes.Clear();
+            treeViewMain.AfterSelect += treeViewMain_AfterSelect;
             foreach (KeyValuePair<int, PlnGroup> entry in Veranstaltung.Gruppen) {
                 treeViewMain.Nodes.Add(entry.Value.CreateTreeNode());
             }
@@ -700,7 +704,8 @@ namespace Preisplatteln {
             // Check whether the data is of the correct type
             if (e.Data.GetDataPresent(typeof(ListViewItem))) {
                // Bei gedrückter Strg-Taste kopieren, sonst verschieben
-               if ((e.KeyState & 8) == 8)
+               // (Mono hands no key state to a drag, so the Ctrl key is read as well)
+               if ((e.KeyState & 8) == 8 || (Control.ModifierKeys & Keys.Control) == Keys.Control)
                   e.Effect = DragDropEffects.Copy;
                else
                   e.Effect = DragDropEffects.Move;

@@ -112,6 +112,15 @@ namespace Preisplatteln.Tests
             Assert.Equal(new[] { "Herren", "Damen" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal("Rittern_0", tree.Nodes[0].Nodes[0].Name);
             Assert.Equal("knight", tree.Nodes[0].Nodes[0].ImageKey);
+
+            // Groups that are gone, as after the demo cut of an opened event, leave the tree.
+            main.Veranstaltung.Gruppen.Add(2, RulesTests.Group(2, "Jugend"));
+            click("tsButtonUpdate");
+            select("Group_0");
+            main.Veranstaltung.Gruppen.Remove(1);
+            main.Veranstaltung.Gruppen.Remove(2);
+            click("tsButtonUpdate");
+            Assert.Equal("Group_0", tree.Nodes.Cast<TreeNode>().Single().Name);
         }
 
         [Fact]
