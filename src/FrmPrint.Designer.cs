@@ -50,9 +50,9 @@ namespace Preisplatteln
             // 
             // txtTitle
             // 
-            this.txtTitle.Location = new System.Drawing.Point(57, 12);
+            this.txtTitle.Location = new System.Drawing.Point(75, 12);
             this.txtTitle.Name = "txtTitle";
-            this.txtTitle.Size = new System.Drawing.Size(252, 20);
+            this.txtTitle.Size = new System.Drawing.Size(234, 20);
             this.txtTitle.TabIndex = 0;
             // 
             // label1
@@ -76,9 +76,9 @@ namespace Preisplatteln
             // chkListGroups
             // 
             this.chkListGroups.CheckOnClick = true;
-            this.chkListGroups.Location = new System.Drawing.Point(57, 41);
+            this.chkListGroups.Location = new System.Drawing.Point(75, 41);
             this.chkListGroups.Name = "chkListGroups";
-            this.chkListGroups.Size = new System.Drawing.Size(252, 154);
+            this.chkListGroups.Size = new System.Drawing.Size(234, 154);
             this.chkListGroups.TabIndex = 1;
             // 
             // FrmPrint

@@ -62,6 +62,20 @@ namespace Preisplatteln
         public ListPrinting()
         {
             printDlg.Document = printDoc;
+            // Subscribed first, so it runs before the page handler of each list.
+            if (Type.GetType("Mono.Runtime") != null)
+                printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage_Mono);
+        }
+
+        /// <summary>
+        /// Mono's printer graphics place and size text in points but draw lines in hundredths of
+        /// an inch. Drawing in points scaled to hundredths of an inch gives both the page units the
+        /// lists are laid out in.
+        /// </summary>
+        private void printDoc_PrintPage_Mono(object sender, PrintPageEventArgs e)
+        {
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(0.72f, 0.72f);
         }
 
         public string Title
