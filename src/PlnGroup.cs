@@ -47,11 +47,14 @@ namespace Preisplatteln
         /// </summary>
         public void UpdatePlaces(int countJudges, int maxNumberRittern)
         {
+            // Each total is worked out once and looked up while the persons are compared.
+            Dictionary<PlnPerson, decimal> totals = Persons.Values.ToDictionary(x => x, x => x.GetTotalJudgment(countJudges).Total);
+            Dictionary<PlnPerson, decimal> totalsRittern = Persons.Values.ToDictionary(x => x, x => x.GetTotalJudgment(countJudges, true).Total);
+
             foreach (PlnPerson person in Persons.Values)
             {
-                decimal total = person.GetTotalJudgment(countJudges).Total;
                 // Without a score there is no place and no tie.
-                person.Place = total == 0 ? 0 : 1 + Persons.Values.Count(x => x.GetTotalJudgment(countJudges).Total > total);
+                person.Place = totals[person] == 0 ? 0 : 1 + totals.Values.Count(x => x > totals[person]);
                 person.PlaceRittern = 0;
                 person.HasToRitter = false;
             }
@@ -64,10 +67,10 @@ namespace Preisplatteln
                     continue;
                 }
 
-                decimal totalRittern = person.GetTotalJudgment(countJudges, true).Total;
-                IEnumerable<PlnPerson> others = Persons.Values.Where(x => x != person && x.GetTotalJudgment(countJudges).Total == person.GetTotalJudgment(countJudges).Total);
-                person.Place = person.PlaceRittern + others.Count(x => x.GetTotalJudgment(countJudges, true).Total > totalRittern);
-                person.HasToRitter = totalRittern == 0 || others.Any(x => x.GetTotalJudgment(countJudges, true).Total == totalRittern);
+                decimal totalRittern = totalsRittern[person];
+                IEnumerable<PlnPerson> others = Persons.Values.Where(x => x != person && totals[x] == totals[person]);
+                person.Place = person.PlaceRittern + others.Count(x => totalsRittern[x] > totalRittern);
+                person.HasToRitter = totalRittern == 0 || others.Any(x => totalsRittern[x] == totalRittern);
             }
         }
 
@@ -78,11 +81,12 @@ namespace Preisplatteln
         public SortedList<int, PlnPerson> GetRitternPersons(int countJudges)
         {
             SortedList<int, PlnPerson> persons = new SortedList<int, PlnPerson>();
+            Dictionary<int, decimal> totals = Persons.ToDictionary(x => x.Key, x => x.Value.GetTotalJudgment(countJudges).Total);
 
             foreach (KeyValuePair<int, PlnPerson> entry in Persons)
             {
-                decimal total = entry.Value.GetTotalJudgment(countJudges).Total;
-                if (total != 0 && Persons.Values.Any(x => x != entry.Value && x.GetTotalJudgment(countJudges).Total == total))
+                decimal total = totals[entry.Key];
+                if (total != 0 && totals.Any(x => x.Key != entry.Key && x.Value == total))
                 {
                     persons.Add(entry.Key, entry.Value);
                 }
