@@ -54,6 +54,12 @@ namespace Preisplatteln
             Person.FirstName = txtFirstName.Text;
             Person.Society = txtSociety.Text;
             Person.Gender = radioGenderFemale.Checked ? 1 : (radioGenderGroup.Checked ? 2 : 0);
+            // Mono nimmt eine eingetippte Zahl nicht immer in Value auf, deshalb gilt der angezeigte Text.
+            decimal number;
+            if (decimal.TryParse(numNumber.Text, out number))
+            {
+                numNumber.Value = Math.Max(numNumber.Minimum, Math.Min(numNumber.Maximum, number));
+            }
             Person.Number = (int)numNumber.Value;
             NextNewPerson = OpenType == OpenTypes.New && chkNextPerson.Checked;
         }

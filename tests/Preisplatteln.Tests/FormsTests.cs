@@ -161,6 +161,14 @@ namespace Preisplatteln.Tests
             Assert.Equal(new[] { "Herren", "Damen" }, main.Veranstaltung.Gruppen.Values.Select(g => g.Name));
         }
 
+        /// <summary>
+        /// Types into the text field of the start number, as a user does.
+        /// </summary>
+        private static void typeNumber(FrmPerson form, string text)
+        {
+            Field<NumericUpDown>(form, "numNumber").Controls.OfType<TextBox>().Single().Text = text;
+        }
+
         [Fact]
         public void PersonDialogEntersPersonsInARow()
         {
@@ -171,7 +179,7 @@ namespace Preisplatteln.Tests
             Field<TextBox>(form, "txtFirstName").Text = "Anna";
             Field<TextBox>(form, "txtSociety").Text = "TSV";
             Field<RadioButton>(form, "radioGenderFemale").Checked = true;
-            Field<NumericUpDown>(form, "numNumber").Value = 7;
+            typeNumber(form, "7");
             Field<CheckBox>(form, "chkNextPerson").Checked = true;
             Field<Button>(form, "btnOK").PerformClick();
             PlnPerson first = form.Person;
@@ -182,6 +190,7 @@ namespace Preisplatteln.Tests
             form.Show();
             Assert.NotSame(first, form.Person);
             Assert.Equal("", Field<TextBox>(form, "txtLastName").Text);
+            Assert.Equal("0", Field<NumericUpDown>(form, "numNumber").Text);
             Field<Button>(form, "btnCancel").PerformClick();
             Assert.False(form.NextNewPerson);
             form.Close();
@@ -197,10 +206,13 @@ namespace Preisplatteln.Tests
             form.Show();
             Assert.Equal("Person0", Field<TextBox>(form, "txtLastName").Text);
             Field<TextBox>(form, "txtLastName").Text = "Maier";
+            typeNumber(form, "07");
             Field<Button>(form, "btnCancel").PerformClick();
             Assert.Equal("Person0", person.LastName);
+            Assert.Equal(0, person.Number);
             Field<Button>(form, "btnOK").PerformClick();
             Assert.Equal("Maier", person.LastName);
+            Assert.Equal(7, person.Number);
             Assert.False(form.NextNewPerson);
             form.Close();
         }
