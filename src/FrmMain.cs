@@ -719,6 +719,13 @@ namespace Preisplatteln {
             // The effect decided during DragEnter is kept, so the drop handler knows whether to
             // copy or move.
             _dragdropCopy = e.Effect == DragDropEffects.Copy;
+            // Mono hands the mouse release of a drop to no one, so its list would keep the dragged
+            // row as pressed and fail at the next click once that row is gone. The list gets the
+            // release here, before the move takes the row away.
+            FieldInfo listRows = typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (listRows != null) {
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(listRows.GetValue(listViewMain), new object[] { new MouseEventArgs(_mouseButton, 0, -1, -1, 0) });
+            }
             TreeViewDragDropVerarbeiten();
             // tnOver noch zurücksetzen falls unten reingeschnitten wird
             if (tnOver != null) {

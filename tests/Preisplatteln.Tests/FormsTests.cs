@@ -217,11 +217,11 @@ namespace Preisplatteln.Tests
             form.Close();
         }
 
-        private void dropOnGroup1(bool copy)
+        private void dropOnGroup1(bool copy, int row = 0)
         {
             TreeView tree = Field<TreeView>(main, "treeViewMain");
             Point target = tree.PointToScreen(new Point(tree.Nodes[1].Bounds.X + 2, tree.Nodes[1].Bounds.Y + 2));
-            DataObject data = new DataObject(list.Items[0]);
+            DataObject data = new DataObject(list.Items[row]);
             DragEventArgs e = new DragEventArgs(data, copy ? 8 : 0, target.X, target.Y, DragDropEffects.Copy | DragDropEffects.Move, copy ? DragDropEffects.Copy : DragDropEffects.Move);
             Call(main, "treeViewMain_DragDrop", tree, e);
         }
@@ -244,6 +244,28 @@ namespace Preisplatteln.Tests
             Assert.Single(main.Veranstaltung.Gruppen[0].Persons);
             Assert.Equal(2, main.Veranstaltung.Gruppen[1].Persons.Count);
             Assert.Single(list.Items);
+        }
+
+        /// <summary>
+        /// Presses the mouse on the rows of the list and holds it, as a drag starts.
+        /// </summary>
+        private void pressOnList(int x, int y)
+        {
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(list, "item_control"), new object[] { press });
+        }
+
+        [Fact]
+        public void TheListTakesClicksAfterItsLastRowIsDraggedAway()
+        {
+            showMain(RulesTests.Person(0), RulesTests.Person(1));
+            select("Group_0");
+            Rectangle last = list.Items[1].Bounds;
+            pressOnList(last.X + 2, last.Y + 2);
+            dropOnGroup1(false, 1);
+            pressOnList(2, last.Bottom + 20);
+            Assert.Single(list.Items);
+            Assert.Empty(list.SelectedItems);
         }
 
         [Fact]
