@@ -251,8 +251,7 @@ namespace Preisplatteln.Tests
         /// </summary>
         private void pressOnList(int x, int y)
         {
-            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(list, "item_control"), new object[] { press });
+            Call(Field<Control>(list, "item_control"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         [Fact]
