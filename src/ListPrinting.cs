@@ -292,7 +292,7 @@ namespace Preisplatteln
                 {
                     // A separator is drawn before every column except the first. The text then
                     // moves 3 units to the right so it does not touch the line.
-                    g.DrawLine(new Pen(Brushes.Black, 1), tabX, posY, tabX, posY + lineWidth + 5);
+                    g.DrawLine(Pens.Black, tabX, posY, tabX, posY + lineWidth + 5);
                     tabX += 3;
                 }
 
@@ -306,7 +306,7 @@ namespace Preisplatteln
                     tabX += tabs[i];
             }
             posY += lineWidth;
-            g.DrawLine(new Pen(Brushes.Black, 1), rectFText.Left, posY, rectFText.Right, posY);
+            g.DrawLine(Pens.Black, rectFText.Left, posY, rectFText.Right, posY);
             posY += 5;
         }
 
@@ -383,7 +383,7 @@ namespace Preisplatteln
                 {
                     // The separator reaches spaceText above the row, so it meets the horizontal
                     // line of the row before it.
-                    g.DrawLine(new Pen(Brushes.Black, 1), tabX, posY - spaceText, tabX, posY + lineWidth);
+                    g.DrawLine(Pens.Black, tabX, posY - spaceText, tabX, posY + lineWidth);
                     tabX += 3;
                 }
 
@@ -407,7 +407,7 @@ namespace Preisplatteln
             // rows are packed at lineWidth.
             if (horizontalLine)
             {
-                g.DrawLine(new Pen(Brushes.Black, 1), rectFText.Left, posY, rectFText.Right, posY);
+                g.DrawLine(Pens.Black, rectFText.Left, posY, rectFText.Right, posY);
                 posY += spaceText;
             }
         }
@@ -452,9 +452,11 @@ namespace Preisplatteln
                 // ist Platz auf der Seite?
                 if (posY > rectFText.Height - headHeight)
                 {
+                    // A page that the person loop below has ended is counted there already.
+                    if (e.HasMorePages == false)
+                        seiteNummer++;
                     e.HasMorePages = true;
                     currentGroupIndex = group;
-                    seiteNummer++;
                     break;
                 }
                 printListHead(g, tabs, output, Gruppen.Values[group].Name);
@@ -479,7 +481,7 @@ namespace Preisplatteln
                     {
                         // A new page is requested only if another group or person is left. When
                         // the last line of the last group fills the page, printing simply stops.
-                        if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > currentPersonIndex + 1)
+                        if (Gruppen.Count > group + 1 || persons.Length > person + 1)
                         {
                             e.HasMorePages = true;
                             
@@ -545,9 +547,10 @@ namespace Preisplatteln
                 // ist Platz auf der Seite?
                 if (posY > rectFText.Height - headHeight)
                 {
+                    if (e.HasMorePages == false)
+                        seiteNummer++;
                     e.HasMorePages = true;
                     currentGroupIndex = group;
-                    seiteNummer++;
                     break;
                 }
                 printListHead(g, tabs, output, Gruppen.Values[group].Name, false, aligns);
@@ -569,7 +572,7 @@ namespace Preisplatteln
 
                     if (posY > rectFText.Height - g.MeasureString("Dummy", styleText).Height)
                     {
-                        if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > currentPersonIndex + 1)
+                        if (Gruppen.Count > group + 1 || persons.Length > person + 1)
                         {
                             e.HasMorePages = true;
 
@@ -649,7 +652,7 @@ namespace Preisplatteln
 
                 if (posY > rectFText.Height - g.MeasureString("Dummy", styleText).Height)
                 {
-                    if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > currentPersonIndex + 1)
+                    if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > person + 1)
                     {
                         e.HasMorePages = true;
 
@@ -721,9 +724,10 @@ namespace Preisplatteln
                 // ist Platz auf der Seite?
                 if (posY > rectFText.Height - headHeight)
                 {
+                    if (e.HasMorePages == false)
+                        seiteNummer++;
                     e.HasMorePages = true;
                     currentGroupIndex = group;
-                    seiteNummer++;
                     break;
                 }
                 printListHead(g, tabs, output, Gruppen.Values[group].Name, false, aligns);
@@ -747,7 +751,7 @@ namespace Preisplatteln
 
                     if (posY > rectFText.Height - g.MeasureString("Dummy", styleText).Height)
                     {
-                        if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > currentPersonIndex + 1)
+                        if (Gruppen.Count > group + 1 || persons.Length > person + 1)
                         {
                             e.HasMorePages = true;
                             
@@ -808,9 +812,10 @@ namespace Preisplatteln
                 // ist Platz auf der Seite?
                 if (posY > rectFText.Height - headHeight)
                 {
+                    if (e.HasMorePages == false)
+                        seiteNummer++;
                     e.HasMorePages = true;
                     currentGroupIndex = group;
-                    seiteNummer++;
                     break;
                 }
                 printListHead(g, tabs, output, Gruppen.Values[group].Name, false, aligns);
@@ -836,7 +841,7 @@ namespace Preisplatteln
 
                     if (posY > rectFText.Height - g.MeasureString("Dummy", styleText).Height)
                     {
-                        if (Gruppen.Count > currentGroupIndex + 1 || persons.Length > currentPersonIndex + 1)
+                        if (Gruppen.Count > group + 1 || persons.Length > person + 1)
                         {
                             e.HasMorePages = true;
                             
