@@ -306,8 +306,10 @@ namespace Preisplatteln {
                     this.Cursor = Cursors.WaitCursor;
                     // Files with the ".pln" extension are read through Import. Every other
                     // extension goes through Open.
+                    bool opened = false;
                     if (Path.GetExtension(openFileDialog1.FileName) == ".pln") {
                         if (Veranstaltung.Import(openFileDialog1.FileName)) {
+                            opened = true;
                             FileInfo fiEvent = new FileInfo(openFileDialog1.FileName);
                             // This cuts the 4-character ".pln" extension to get the event name
                             // used as the default save name.
@@ -324,6 +326,7 @@ namespace Preisplatteln {
                         }
                     } else {
                         if (Veranstaltung.Open(openFileDialog1.FileName)) {
+                            opened = true;
                             filename = openFileDialog1.FileName;
                             selectedGroupIndex = -1;
                             selectedPersonIndex = -1;
@@ -331,6 +334,12 @@ namespace Preisplatteln {
                             updateTreeViewGroups();
                             updateGroupList();
                         }
+                    }
+                    // A failed open has cleared the event and may have read part of the file, so
+                    // the views show what it holds now, and it is not marked as saved.
+                    if (opened == false) {
+                        updateTreeViewGroups();
+                        updateGroupList();
                     }
                     this.Cursor = Cursors.Default;
                     // Without a licence, an opened event is cut down to the first 3 groups and the
@@ -375,7 +384,7 @@ namespace Preisplatteln {
                             updateGroupList();
                         }
                     }
-                    setSaveStatus(true);
+                    setSaveStatus(opened);
                 }
             }
             toolStripSLMain.Text = "Bereit.";
@@ -758,6 +767,7 @@ namespace Preisplatteln {
                             neu.Index = Veranstaltung.NextPersonIndex;
                             Veranstaltung.Gruppen[groupIndex].Persons.Add(neu.Index, neu);
                         }
+                        setSaveStatus(false);
                     }
                 }
             }

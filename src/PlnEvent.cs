@@ -158,9 +158,10 @@ namespace Preisplatteln
 
             Clear();
             
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(xmlFile);
+                reader = new XmlTextReader(xmlFile);
                 // A null resolver means no external DTDs or entities are fetched.
                 reader.XmlResolver = null;
 
@@ -250,6 +251,8 @@ namespace Preisplatteln
             }
             catch (Exception e)
             {
+                if (reader != null)
+                    reader.Close();
                 MessageBox.Show("Fehler beim Laden der Veranstaltung.\n" + e.Message, "Veranstaltung laden", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
 

@@ -236,14 +236,18 @@ namespace Preisplatteln.Tests
             list.Items[0].Selected = true;
             Assert.Equal("Person_0", list.Items[0].Name);
 
+            Assert.Equal("Preisplatteln", main.Text);
             dropOnGroup1(true);
             Assert.Equal(2, main.Veranstaltung.Gruppen[0].Persons.Count);
             Assert.Equal("Person0", main.Veranstaltung.Gruppen[1].Persons[2].LastName);
+            Assert.Equal("Preisplatteln*", main.Text);
 
+            Call(main, "setSaveStatus", true);
             dropOnGroup1(false);
             Assert.Single(main.Veranstaltung.Gruppen[0].Persons);
             Assert.Equal(2, main.Veranstaltung.Gruppen[1].Persons.Count);
             Assert.Single(list.Items);
+            Assert.Equal("Preisplatteln*", main.Text);
         }
 
         /// <summary>
