@@ -168,7 +168,7 @@ namespace Preisplatteln
         /// Druckt die Seitenzahl ein
         /// </summary>
         /// <param name="g"></param>
-        private void printSiteNumber(Graphics g)
+        private void printPageNumber(Graphics g)
         {
             String output = "Seite " + seiteNummer.ToString();
             // The x position right-aligns the text to the text area: right edge minus the measured
@@ -268,12 +268,12 @@ namespace Preisplatteln
          private void printListHead(Graphics g, float[] tabs, String[] output, String groupName, Boolean verticalLines, HorizontalAlignment[] textAligns)
         {
             float tabX = rectFText.Left;
-            float lineWidth;
+            float lineHeight;
             HorizontalAlignment textAlign = HorizontalAlignment.Left;
 
             // "Dummy" only serves to measure one line height of the bold font. The actual header
             // text does not matter.
-            lineWidth = g.MeasureString("Dummy", styleTextBold).Height + spaceTextBold;
+            lineHeight = g.MeasureString("Dummy", styleTextBold).Height + spaceTextBold;
 
             if (groupName != "")
             {
@@ -292,7 +292,7 @@ namespace Preisplatteln
                 {
                     // A separator is drawn before every column except the first. The text then
                     // moves 3 units to the right so it does not touch the line.
-                    g.DrawLine(Pens.Black, tabX, posY, tabX, posY + lineWidth + 5);
+                    g.DrawLine(Pens.Black, tabX, posY, tabX, posY + lineHeight + 5);
                     tabX += 3;
                 }
 
@@ -305,7 +305,7 @@ namespace Preisplatteln
                 if (i < tabs.Length)
                     tabX += tabs[i];
             }
-            posY += lineWidth;
+            posY += lineHeight;
             g.DrawLine(Pens.Black, rectFText.Left, posY, rectFText.Right, posY);
             posY += 5;
         }
@@ -355,14 +355,14 @@ namespace Preisplatteln
         {
             // rectFPaper.Left equals rectFText.Left, so the lines line up with the header.
             float tabX = rectFPaper.Left;
-            float lineWidth;
+            float lineHeight;
             Font fontStyle = styleText;
             Brush fontColor = Brushes.Black;
             HorizontalAlignment textAlign = HorizontalAlignment.Left;
 
             // The row height starts from the regular text font. It grows below whenever a column
             // uses a taller font, so the tallest font sets the row height.
-            lineWidth = g.MeasureString("Dummy", styleText).Height + spaceText;
+            lineHeight = g.MeasureString("Dummy", styleText).Height + spaceText;
 
             for (int i = 0; i < output.Length; i++)
             {
@@ -371,8 +371,8 @@ namespace Preisplatteln
                 if (fontStyles.Length > i)
                 {
                     fontStyle = fontStyles[i];
-                    if (lineWidth < g.MeasureString("Dummy", fontStyle).Height + spaceText)
-                        lineWidth = g.MeasureString("Dummy", fontStyle).Height + spaceText;
+                    if (lineHeight < g.MeasureString("Dummy", fontStyle).Height + spaceText)
+                        lineHeight = g.MeasureString("Dummy", fontStyle).Height + spaceText;
                 }
                 if (fontColors.Length > i)
                     fontColor = fontColors[i];
@@ -383,7 +383,7 @@ namespace Preisplatteln
                 {
                     // The separator reaches spaceText above the row, so it meets the horizontal
                     // line of the row before it.
-                    g.DrawLine(Pens.Black, tabX, posY - spaceText, tabX, posY + lineWidth);
+                    g.DrawLine(Pens.Black, tabX, posY - spaceText, tabX, posY + lineHeight);
                     tabX += 3;
                 }
 
@@ -402,9 +402,9 @@ namespace Preisplatteln
                 if (i < tabs.Length)
                     tabX += tabs[i];
             }
-            posY += lineWidth;
+            posY += lineHeight;
             // The horizontal line and its extra gap are added only when asked for. Without them
-            // rows are packed at lineWidth.
+            // rows are packed at lineHeight.
             if (horizontalLine)
             {
                 g.DrawLine(Pens.Black, rectFText.Left, posY, rectFText.Right, posY);
@@ -433,7 +433,7 @@ namespace Preisplatteln
             // Status der Variablen
             posY = rectFPaper.Top;
 
-            printSiteNumber(g);
+            printPageNumber(g);
 
             // Zu Begin kommen die großen Überschriften
             if (seiteNummer == 1)
@@ -532,7 +532,7 @@ namespace Preisplatteln
             HorizontalAlignment[] aligns = new HorizontalAlignment[] { HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Left, HorizontalAlignment.Right, HorizontalAlignment.Right };
             float headHeight;
             posY = rectFPaper.Top;
-            printSiteNumber(g);
+            printPageNumber(g);
 
             // Zu Begin kommen die großen Überschriften
             if (seiteNummer == 1)
@@ -617,7 +617,7 @@ namespace Preisplatteln
             // Status der Variablen
             posY = rectFPaper.Top;
 
-            printSiteNumber(g);
+            printPageNumber(g);
 
             // Zu Begin kommen die großen Überschriften
             printHead(g);
@@ -709,7 +709,7 @@ namespace Preisplatteln
             // Status der Variablen
             posY = rectFPaper.Top;
             float headHeight;
-            printSiteNumber(g);
+            printPageNumber(g);
 
             // Zu Begin kommen die großen Überschriften
             if (seiteNummer == 1)
@@ -797,7 +797,7 @@ namespace Preisplatteln
             // Status der Variablen
             posY = rectFPaper.Top;
             float headHeight;
-            printSiteNumber(g);
+            printPageNumber(g);
 
             // Zu Begin kommen die großen Überschriften
             if (seiteNummer == 1)
