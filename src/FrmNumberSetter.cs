@@ -329,7 +329,7 @@ namespace Preisplatteln
             if (MessageBox.Show("Wollen Sie wirklich alle Startnummern willkürlich vergeben? Bereits vergebene Startnummern werden überschrieben.", "Startnummern würfeln",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                List<int> availableNumbers = new List<int>();
+                List<int> usedNumbers = new List<int>();
                 // Starting at 0 forces at least one draw for the first person, because 0 is
                 // rejected by the loop condition.
                 int       currentNumber = 0;
@@ -340,13 +340,13 @@ namespace Preisplatteln
                     // Next(Count + 1) yields 0 to Count, and 0 and numbers already used are drawn
                     // again. Every person therefore gets a distinct number from 1 to Count. The
                     // loop always ends, since fewer than Count numbers are used while drawing.
-                    while (availableNumbers.Contains(currentNumber) || currentNumber <= 0)
+                    while (usedNumbers.Contains(currentNumber) || currentNumber <= 0)
                     {
                         currentNumber = random.Next(Gruppe.Persons.Count + 1);
                     }
 
                     person.Value.Number = currentNumber;
-                    availableNumbers.Add(currentNumber);
+                    usedNumbers.Add(currentNumber);
                 }
 
                 listViewPersons_SelectedIndexChanged(sender, e);
