@@ -23,7 +23,7 @@ namespace Preisplatteln
                 countJudges = value;
                 // NumericUpDown throws if the value is outside Minimum..Maximum. Before Load that
                 // range is the designer's 1..7.
-                numUDJudges.Value = (decimal)countJudges;
+                numUDJudges.Value = countJudges;
             }
         }
         private string eventName = "";
@@ -86,7 +86,7 @@ namespace Preisplatteln
             {
                 maxNumRittern = value;
                 // The designer limits this control to 1..999.
-                numUDRittern.Value = (decimal)maxNumRittern;
+                numUDRittern.Value = maxNumRittern;
             }
         }
         
