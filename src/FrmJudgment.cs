@@ -193,14 +193,14 @@ namespace Preisplatteln
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Werterfassung";
-            this.Load += new System.EventHandler(this.FormJudgment_Load);
+            this.Load += new System.EventHandler(this.FrmJudgment_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGVJudgement)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
-        private void FormJudgment_Load(object sender, EventArgs e)
+        private void FrmJudgment_Load(object sender, EventArgs e)
         {
             if (this.IsRittern)
             {
@@ -230,14 +230,14 @@ namespace Preisplatteln
             this.colValueTotalStyle.BackColor = Control.DefaultBackColor;
 
             int row;
-            PlnPerson.JudgmentTotal JT = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern);
+            PlnPerson.JudgmentTotal judgmentTotal = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern);
 
             for (int i = 0; i < this.CountJudges; i++)
             {
                 row = this.dataGVJudgement.Rows.Add(new object[] { (i + 1), (this.IsRittern ? this.Person.JudgmentRittern[i] : this.Person.Judgment[i]) });
 
                 this.dataGVJudgement.Rows[row].Cells[0].Style = this.colNameStyle;
-                this.dataGVJudgement.Rows[row].Cells[1].Style = (JT.ValueUsed[i] ? this.colValueStyle : this.colValueUnusedStyle);
+                this.dataGVJudgement.Rows[row].Cells[1].Style = (judgmentTotal.ValueUsed[i] ? this.colValueStyle : this.colValueUnusedStyle);
             }
 
             // ggf. die Ritterzusatzpunkte
@@ -249,7 +249,7 @@ namespace Preisplatteln
                 this.dataGVJudgement.Rows[row].Cells[1].Style = this.colValueStyle;
             }
 
-            row = this.dataGVJudgement.Rows.Add(new object[] { "Gesamt", JT.Total });
+            row = this.dataGVJudgement.Rows.Add(new object[] { "Gesamt", judgmentTotal.Total });
 
             this.dataGVJudgement.Rows[row].Cells[0].Style = this.colNameStyle;
             this.dataGVJudgement.Rows[row].Cells[1].Style = this.colValueTotalStyle;
@@ -285,10 +285,10 @@ namespace Preisplatteln
 
         private void dataGVJudgement_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            decimal i;
+            decimal value;
             bool convertResult;
 
-            convertResult = Decimal.TryParse(e.FormattedValue.ToString(), out i);
+            convertResult = Decimal.TryParse(e.FormattedValue.ToString(), out value);
 
             if (this.dataGVJudgement.CurrentCell.IsInEditMode && !convertResult)
             {
@@ -334,20 +334,20 @@ namespace Preisplatteln
 
         private void updateTotal()
         {
-            PlnPerson.JudgmentTotal JT = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern);
+            PlnPerson.JudgmentTotal judgmentTotal = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern);
 
             for (int i = 0; i < this.CountJudges; i++)
             {
-                this.dataGVJudgement.Rows[i].Cells[1].Style = (JT.ValueUsed[i] ? this.colValueStyle : this.colValueUnusedStyle);
+                this.dataGVJudgement.Rows[i].Cells[1].Style = (judgmentTotal.ValueUsed[i] ? this.colValueStyle : this.colValueUnusedStyle);
             }
 
             if (this.IsRittern)
             {
-                this.dataGVJudgement.Rows[this.CountJudges + 1].Cells[1].Value = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern).Total;
+                this.dataGVJudgement.Rows[this.CountJudges + 1].Cells[1].Value = judgmentTotal.Total;
             }
             else
             {
-                this.dataGVJudgement.Rows[this.CountJudges].Cells[1].Value = this.Person.GetTotalJudgment(this.CountJudges, this.IsRittern).Total;
+                this.dataGVJudgement.Rows[this.CountJudges].Cells[1].Value = judgmentTotal.Total;
             }
         }
     }
