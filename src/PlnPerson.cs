@@ -229,14 +229,12 @@ namespace Preisplatteln
             // Only the first countJudges marks take part. ValueUsed keeps eight slots so callers
             // can index it like the judgment arrays.
             decimal[] values = new decimal[countJudges];
-            decimal[] valuesNoChanges = new decimal[countJudges];
             bool[] valueUsed = new bool[8];
             JudgmentTotal result = new JudgmentTotal();
 
             for (int i = 0; i < countJudges; i++)
             {
                 values[i] = isRittern ? JudgmentRittern[i] : Judgment[i];
-                valuesNoChanges[i] = isRittern ? JudgmentRittern[i] : Judgment[i];
                 valueUsed[i] = true;
             }
 
@@ -268,18 +266,18 @@ namespace Preisplatteln
                             total = values.Sum() - minimum;
                             // getValueIndex returns the first match, so among duplicate extremes
                             // only the first occurrence is flagged.
-                            valueUsed[getValueIndex(valuesNoChanges, minimum)] = false;
+                            valueUsed[getValueIndex(values, minimum)] = false;
                         }
                         else if ((average - minimum) < (maximum - average))
                         {
                             total = values.Sum() - maximum;
-                            valueUsed[getValueIndex(valuesNoChanges, maximum)] = false;
+                            valueUsed[getValueIndex(values, maximum)] = false;
                         }
                         else
                         {
                             total = values.Sum() - maximum - minimum + Math.Round(average, 1);
-                            valueUsed[getValueIndex(valuesNoChanges, minimum)] = false;
-                            valueUsed[getValueIndex(valuesNoChanges, maximum)] = false;
+                            valueUsed[getValueIndex(values, minimum)] = false;
+                            valueUsed[getValueIndex(values, maximum)] = false;
 
                             // Case: maximum = minimum
                             if (minimum == maximum) { valueUsed[1] = false; }
@@ -289,8 +287,8 @@ namespace Preisplatteln
                         total = values.Sum();
                         total -= maximum;
                         total -= minimum;
-                        valueUsed[getValueIndex(valuesNoChanges, minimum)] = false;
-                        valueUsed[getValueIndex(valuesNoChanges, maximum)] = false;
+                        valueUsed[getValueIndex(values, minimum)] = false;
+                        valueUsed[getValueIndex(values, maximum)] = false;
 
                         // Case: maximum = minimum
                         if (minimum == maximum) { valueUsed[1] = false; }
@@ -302,8 +300,8 @@ namespace Preisplatteln
                         // 40 and an average of 8, so the total is 32.
                         average = (values.Sum() - maximum - minimum) / 5;
                         total = (values.Sum() - maximum - minimum) - average;
-                        valueUsed[getValueIndex(valuesNoChanges, minimum)] = false;
-                        valueUsed[getValueIndex(valuesNoChanges, maximum)] = false;
+                        valueUsed[getValueIndex(values, minimum)] = false;
+                        valueUsed[getValueIndex(values, maximum)] = false;
 
                         // Case: maximum = minimum
                         if (minimum == maximum) { valueUsed[1] = false; }
