@@ -489,12 +489,12 @@ namespace Preisplatteln
                             }
                             // This 8-byte value is read only to advance past it.
                             reader.ReadInt64();
-                            decimal totalred = (decimal)reader.ReadInt64()/10000;
-                            if (totalred > 0)
+                            decimal totalRittern = (decimal)reader.ReadInt64()/10000;
+                            if (totalRittern > 0)
                             {
                                 // Uses the judge count found so far, not the final one for the
                                 // whole file.
-                                person.SetRitternFromTotal(totalred, CountJudges);
+                                person.SetRitternFromTotal(totalRittern, CountJudges);
                             }
                             // Versions 2 and 3 carry two more bytes per slot, which are skipped.
                             if (version > 1) 
