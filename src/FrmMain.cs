@@ -32,12 +32,10 @@ namespace Preisplatteln {
 
         private void FrmMain_Load(object sender, EventArgs e) {
             // Versionsinfo holen
-            Assembly assy = Assembly.GetExecutingAssembly();
-            Version vsn = assy.GetName().Version;
-            string vsnStr = vsn.ToString();
+            string vsnStr = Assembly.GetExecutingAssembly().GetName().Version.ToString();
             // Upgrade pulls user settings from the previous install once per assembly version.
             // Storing the new version stops it from running again on the next start.
-            if (Properties.Settings.Default.ApplicationVersion != vsn.ToString()) {
+            if (Properties.Settings.Default.ApplicationVersion != vsnStr) {
                 Properties.Settings.Default.Upgrade();
                 Properties.Settings.Default.ApplicationVersion = vsnStr;
                 Properties.Settings.Default.Save();
