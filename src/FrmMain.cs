@@ -514,12 +514,12 @@ namespace Preisplatteln {
         }
         private void mItemPersonDelete_Click(object sender, EventArgs e) {
             if (MessageBox.Show("Wollen Sie die ausgewählten Personen wirklich löschen?", "Teilnehmer löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                int IDNr;
+                int personIndex;
                 foreach (ListViewItem item in listViewMain.SelectedItems) {
                     // List items are named "Person_<index>", and that index is the key in the
                     // group's Persons dictionary.
-                    IDNr = int.Parse(item.Name.Replace("Person_", ""));
-                    Veranstaltung.Gruppen[selectedGroupIndex].Persons.Remove(IDNr);
+                    personIndex = int.Parse(item.Name.Replace("Person_", ""));
+                    Veranstaltung.Gruppen[selectedGroupIndex].Persons.Remove(personIndex);
                     selectedPersonIndex = -1;
                     item.Remove();
                 }
@@ -674,9 +674,9 @@ namespace Preisplatteln {
             if (treeViewMain.SelectedNode != null && treeViewMain.SelectedNode.PrevNode != null && treeViewMain.SelectedNode.Name.StartsWith("Group_")) {
                 // Node names "Group_<index>" give the dictionary keys of this group and its
                 // neighbour for MoveGroup.
-                int gIndex = int.Parse(treeViewMain.SelectedNode.PrevNode.Name.Replace("Group_", ""));
-                int mIndex = int.Parse(treeViewMain.SelectedNode.Name.Replace("Group_", ""));
-                Veranstaltung.MoveGroup(mIndex,gIndex);
+                int newIndex = int.Parse(treeViewMain.SelectedNode.PrevNode.Name.Replace("Group_", ""));
+                int currentIndex = int.Parse(treeViewMain.SelectedNode.Name.Replace("Group_", ""));
+                Veranstaltung.MoveGroup(currentIndex,newIndex);
                 // Selection is moved to the neighbour's position before the rebuild, so
                 // updateGroupList restores it by name.
                 treeViewMain.SelectedNode = treeViewMain.SelectedNode.PrevNode;
@@ -685,9 +685,9 @@ namespace Preisplatteln {
         }
         private void tsButtonGroupMoveDown_Click(object sender, EventArgs e) {
             if (treeViewMain.SelectedNode != null && treeViewMain.SelectedNode.NextNode != null && treeViewMain.SelectedNode.Name.StartsWith("Group_")) {
-                int gIndex = int.Parse(treeViewMain.SelectedNode.NextNode.Name.Replace("Group_", ""));
-                int mIndex = int.Parse(treeViewMain.SelectedNode.Name.Replace("Group_", ""));
-                Veranstaltung.MoveGroup(mIndex, gIndex);
+                int newIndex = int.Parse(treeViewMain.SelectedNode.NextNode.Name.Replace("Group_", ""));
+                int currentIndex = int.Parse(treeViewMain.SelectedNode.Name.Replace("Group_", ""));
+                Veranstaltung.MoveGroup(currentIndex, newIndex);
                 treeViewMain.SelectedNode = treeViewMain.SelectedNode.NextNode;
                 updateGroupList();
             }
